@@ -19,7 +19,7 @@
 
 static volatile sig_atomic_t stop;
 
-static void on_signal(int signal) {
+static void on_signal(int number) {
     stop = 1;
 }
 
