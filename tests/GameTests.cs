@@ -18,9 +18,9 @@ namespace EEGApps.Tests
             return form;
         }
 
-        static string Icon(FormSpaceA form)
+        static Color Icon(FormSpaceA form)
         {
-            return Pixel(Get<PictureBox>(form, "pictureBoxConnection").Image).ToString();
+            return Pixel(Get<PictureBox>(form, "pictureBoxConnection").Image);
         }
 
         /// <summary>Opens the game and starts a new one; the timers don't run unless pumped.</summary>
@@ -75,9 +75,9 @@ namespace EEGApps.Tests
             using (var headset = new Headset(30, 50, 50))
             using (FormSpaceA form = Open())
             {
-                Assert.True(Pump(() => Icon(form) == Pixel(Resources.signal_fitting3).ToString()));
+                Assert.True(Pump(() => Icon(form) == Pixel(Resources.signal_fitting3)));
                 headset.Send(80, 50, 50);
-                Assert.True(Pump(() => Icon(form) == Pixel(Resources.signal_fitting1).ToString()));
+                Assert.True(Pump(() => Icon(form) == Pixel(Resources.signal_fitting1)));
             }
         }
 
