@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using SpaceAdventure;
@@ -16,11 +15,6 @@ namespace EEGApps.Tests
             var form = new FormSpaceA(Headset.Port);
             form.Show();
             return form;
-        }
-
-        static Color Icon(FormSpaceA form)
-        {
-            return Pixel(Get<PictureBox>(form, "pictureBoxConnection").Image);
         }
 
         /// <summary>Opens the game and starts a new one; the timers don't run unless pumped.</summary>
@@ -75,9 +69,9 @@ namespace EEGApps.Tests
             using (var headset = new Headset(30, 50, 50))
             using (FormSpaceA form = Open())
             {
-                Assert.True(Pump(() => Icon(form) == Pixel(Resources.signal_fitting3)));
+                Assert.True(Pump(() => SignalIcon(form) == Pixel(Resources.signal_fitting3)));
                 headset.Send(80, 50, 50);
-                Assert.True(Pump(() => Icon(form) == Pixel(Resources.signal_fitting1)));
+                Assert.True(Pump(() => SignalIcon(form) == Pixel(Resources.signal_fitting1)));
             }
         }
 

@@ -93,6 +93,12 @@ namespace EEGApps.Tests
             return ((Bitmap)image).GetPixel(0, 0);
         }
 
+        /// <summary>The colour of the signal icon that a form shows.</summary>
+        public static Color SignalIcon(Form form)
+        {
+            return Pixel(Get<PictureBox>(form, "pictureBoxConnection").Image);
+        }
+
         /// <summary>Sends what this process and the programs it starts write to standard output into a file.</summary>
         public static string CaptureOutput(Action action)
         {

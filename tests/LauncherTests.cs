@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -37,11 +36,6 @@ namespace EEGApps.Tests
             return form;
         }
 
-        static Color Icon(FormLauncher form)
-        {
-            return Pixel(Get<PictureBox>(form, "pictureBoxConnection").Image);
-        }
-
         [Fact]
         public void OpensOnTheWelcomePage()
         {
@@ -52,7 +46,7 @@ namespace EEGApps.Tests
                 Assert.Equal("EEG aplikace", Get<Label>(form, "labelHeader").Text);
                 Assert.Equal("Vítejte v centru EEG aplikací", Get<Label>(form, "labelNadpis1").Text);
                 Assert.StartsWith("Tato aplikace slouží jako spouštěč", Get<Label>(form, "labelText1").Text);
-                Assert.Equal(Pixel(Resources.signal_disconnected), Icon(form));
+                Assert.Equal(Pixel(Resources.signal_disconnected), SignalIcon(form));
             }
         }
 
@@ -68,16 +62,16 @@ namespace EEGApps.Tests
         }
 
         [Fact]
-        public void ConnectShowsTheReadingsAndTheIconOfTheirPixel()
+        public void ConnectShowsTheReadingsAndTheIconOfTheirBand()
         {
             using (var headset = new Headset(60, 40, 30))
             using (FormLauncher form = Connected(60))
             {
                 Assert.Equal("60 40", Get<Label>(form, "labelText2").Text);
-                Assert.Equal(Pixel(Resources.signal_fitting2), Icon(form));
+                Assert.Equal(Pixel(Resources.signal_fitting2), SignalIcon(form));
                 headset.Send(10, 70, 30);
                 Assert.True(Pump(() => Get<Label>(form, "labelText2").Text == "10 70"));
-                Assert.Equal(Pixel(Resources.signal_connected), Icon(form));
+                Assert.Equal(Pixel(Resources.signal_connected), SignalIcon(form));
             }
         }
 
@@ -98,7 +92,7 @@ namespace EEGApps.Tests
                 {
                     headset.Send(band.Item1, 50, 50);
                     Assert.True(Pump(() => Get<Label>(form, "labelText2").Text == band.Item1 + " 50"));
-                    Assert.Equal(Pixel(band.Item2), Icon(form));
+                    Assert.Equal(Pixel(band.Item2), SignalIcon(form));
                 }
             }
         }
@@ -127,7 +121,7 @@ namespace EEGApps.Tests
             {
                 Click(form, "buttonConnect_Click");
                 Pump(() => false, 300);
-                Assert.Equal(Pixel(Resources.signal_disconnected), Icon(form));
+                Assert.Equal(Pixel(Resources.signal_disconnected), SignalIcon(form));
             }
         }
 
@@ -138,11 +132,11 @@ namespace EEGApps.Tests
             using (FormLauncher form = Connected(10))
             {
                 Click(form, "buttonDisconnect_Click");
-                Assert.Equal(Pixel(Resources.signal_disconnected), Icon(form));
+                Assert.Equal(Pixel(Resources.signal_disconnected), SignalIcon(form));
                 headset.Send(60, 80, 30);
                 Pump(() => false, 1500);
                 Assert.Equal("10 40", Get<Label>(form, "labelText2").Text);
-                Assert.Equal(Pixel(Resources.signal_disconnected), Icon(form));
+                Assert.Equal(Pixel(Resources.signal_disconnected), SignalIcon(form));
             }
         }
 
@@ -175,7 +169,7 @@ namespace EEGApps.Tests
             using (FormLauncher form = Connected(10))
             {
                 string output = CaptureOutput(() => Click(form, handler));
-                Assert.Equal(Pixel(Resources.signal_disconnected), Icon(form));
+                Assert.Equal(Pixel(Resources.signal_disconnected), SignalIcon(form));
                 Assert.False(Get<Timer>(form, "timerLauncher").Enabled);
                 Assert.True(Pump(() => File.ReadAllText(output).Contains(program + " started with port " + Headset.Port), 10000));
             }
@@ -202,7 +196,7 @@ namespace EEGApps.Tests
             {
                 string terminal = Readlink(Headset.Port);
                 Click(form, "buttonSpace_Click");
-                Assert.Equal(Pixel(Resources.signal_disconnected), Icon(form));
+                Assert.Equal(Pixel(Resources.signal_disconnected), SignalIcon(form));
                 string game = null;
                 // The game runs with the port and holds the headset's terminal open.
                 Assert.True(Pump(() =>
