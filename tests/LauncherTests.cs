@@ -143,12 +143,15 @@ namespace EEGApps.Tests
         [Fact]
         public void HelpPagesShowTheDescriptionsThenTheWelcomeAgain()
         {
-            using (FormLauncher form = Open())
+            using (new Headset(10, 40, 30))
+            using (FormLauncher form = Connected(10))
             {
                 string welcome = Get<Label>(form, "labelText1").Text;
                 Click(form, "buttonNapoveda_Click");
+                Pump(() => false, 1500);
                 Assert.Equal("Validační aplikace", Get<Label>(form, "labelNadpis1").Text);
                 Assert.Equal("SnakeEEG", Get<Label>(form, "labelNadpis2").Text);
+                Assert.StartsWith("Hra SnakeEEG", Get<Label>(form, "labelText2").Text);
                 Assert.Equal("Space Adventure", Get<Label>(form, "labelNadpis3").Text);
                 Assert.StartsWith("Ve hře Space Adventure", Get<Label>(form, "labelText3").Text);
 
@@ -159,6 +162,7 @@ namespace EEGApps.Tests
                 {
                     Assert.Equal("", Get<Label>(form, label).Text);
                 }
+                Assert.True(Pump(() => Get<Label>(form, "labelText2").Text == "10 40"));
             }
         }
 

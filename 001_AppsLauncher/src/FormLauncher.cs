@@ -37,9 +37,11 @@ namespace AppsLauncher {
             int nactenaHodnota = (int)ThinkGear.GetValue(2);
             poorSignal = (int)ThinkGear.GetValue(1);
             if (errCode >= 0) {
-                // This label also holds the SnakeEEG help text, which these readings replace on
-                // every tick while connected.
-                labelText2.Text = poorSignal + " " + nactenaHodnota;
+                // This label also holds the SnakeEEG help text, so the readings show only while
+                // the help page (headed by labelNadpis2) is not shown.
+                if (labelNadpis2.Text == "") {
+                    labelText2.Text = poorSignal + " " + nactenaHodnota;
+                }
                 // The bands cover every value: below 25 connected, 25–50 fitting3, 51–77 fitting2,
                 // 78–106 fitting1, 107 and up disconnected. For example, 60 shows fitting2.
                 if (poorSignal < 25) {
