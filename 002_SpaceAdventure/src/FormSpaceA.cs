@@ -24,7 +24,7 @@ namespace SpaceAdventure
         bool firstGame = true;
         Rectangle firstBack;
         Rectangle secondBack;
-        private Label label2;
+        private Label labelHealth;
         private ProgressBar progressBarHealth;
         private Label labelScore;
         private PictureBox pictureBoxGame;
@@ -307,7 +307,7 @@ namespace SpaceAdventure
 
         }
         //Rendering the background, meteors, foe and player
-        private void pictureBox1_Paint(object sender, PaintEventArgs e)
+        private void pictureBoxGame_Paint(object sender, PaintEventArgs e)
         {
             Graphics gameArea = e.Graphics;
 
@@ -386,7 +386,7 @@ namespace SpaceAdventure
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormSpaceA));
-            this.label2 = new System.Windows.Forms.Label();
+            this.labelHealth = new System.Windows.Forms.Label();
             this.progressBarHealth = new System.Windows.Forms.ProgressBar();
             this.labelScore = new System.Windows.Forms.Label();
             this.pictureBoxGame = new System.Windows.Forms.PictureBox();
@@ -403,17 +403,17 @@ namespace SpaceAdventure
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxConnection)).BeginInit();
             this.SuspendLayout();
             // 
-            // label2
+            // labelHealth
             // 
-            this.label2.AutoSize = true;
-            this.label2.BackColor = System.Drawing.Color.Transparent;
-            this.label2.Font = new System.Drawing.Font("Comic Sans MS", 14.25F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic))), System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label2.ForeColor = System.Drawing.Color.White;
-            this.label2.Location = new System.Drawing.Point(14, 146);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(70, 27);
-            this.label2.TabIndex = 7;
-            this.label2.Text = "Zdraví";
+            this.labelHealth.AutoSize = true;
+            this.labelHealth.BackColor = System.Drawing.Color.Transparent;
+            this.labelHealth.Font = new System.Drawing.Font("Comic Sans MS", 14.25F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic))), System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.labelHealth.ForeColor = System.Drawing.Color.White;
+            this.labelHealth.Location = new System.Drawing.Point(14, 146);
+            this.labelHealth.Name = "labelHealth";
+            this.labelHealth.Size = new System.Drawing.Size(70, 27);
+            this.labelHealth.TabIndex = 7;
+            this.labelHealth.Text = "Zdraví";
             // 
             // progressBarHealth
             // 
@@ -445,7 +445,7 @@ namespace SpaceAdventure
             this.pictureBoxGame.Size = new System.Drawing.Size(600, 300);
             this.pictureBoxGame.TabIndex = 4;
             this.pictureBoxGame.TabStop = false;
-            this.pictureBoxGame.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBox1_Paint);
+            this.pictureBoxGame.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBoxGame_Paint);
             // 
             // labelGameEnd
             // 
@@ -528,7 +528,7 @@ namespace SpaceAdventure
             this.Controls.Add(this.pictureBoxGame);
             this.Controls.Add(this.buttonNewGame);
             this.Controls.Add(this.labelGameEnd);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.labelHealth);
             this.Controls.Add(this.progressBarHealth);
             this.Controls.Add(this.labelScore);
             this.Controls.Add(this.groupBoxMethods);
