@@ -44,7 +44,7 @@ namespace SpaceAdventure
             EEGAplications.ThinkGear.Connect(port, 57600, 0);
             firstBack = new Rectangle(0, 0, pictureBoxGame.Size.Width, pictureBoxGame.Size.Height);
             secondBack = new Rectangle(pictureBoxGame.Size.Width, 0, pictureBoxGame.Size.Width, pictureBoxGame.Size.Height);
-            Player player = new Player();
+            new Player();
             // The form opens on the menu screen. updateScreen shows the start text until the first
             // game begins.
             Player.gameOver = true;
@@ -72,7 +72,7 @@ namespace SpaceAdventure
             asteroids.Clear();
             astronauts.Clear();
             // The instance is not kept; only the effect of its constructor matters.
-            Player player = new Player();
+            new Player();
         }
 
         //Updating game and generate new elements on screen
@@ -321,8 +321,7 @@ namespace SpaceAdventure
             // The rocket moves one pixel per repaint towards the target, so a sudden change in the
             // level makes it glide instead of jump.
             if (Player.yPos < dif) Player.yPos++;
-            else if (Player.yPos == dif) Player.yPos = Player.yPos;
-            else Player.yPos--;
+            else if (Player.yPos > dif) Player.yPos--;
 
             //Render
             firstBack.X--;
@@ -341,15 +340,13 @@ namespace SpaceAdventure
             {
                 // Movement happens while painting: each repaint moves every object one pixel left,
                 // so any extra repaint also speeds them up.
-                int x = --r.XPos, y = r.YPos, width = r.Width, height = r.Height;
-                Rectangle recAsteroid = new Rectangle(x, y, width, height);
+                Rectangle recAsteroid = new Rectangle(--r.XPos, r.YPos, r.Width, r.Height);
                 r.angle += 1;
                 RotateRectangle(gameArea, recAsteroid, r.angle, r.Img);
             }
             foreach (Astronaut a in astronauts)
             {
-                int x = --a.XPos, y = a.YPos, width = a.Width, height = a.Height;
-                gameArea.DrawImage(a.Img, new Rectangle(x, y, width, height));
+                gameArea.DrawImage(a.Img, new Rectangle(--a.XPos, a.YPos, a.Width, a.Height));
             }
         }
         //Start a new game
