@@ -169,24 +169,24 @@ namespace SpaceAdventure
         //Collision checker, 0 for no collision, -1 for asteroids, 1 for astronauts and rocket
         private int collisionCheck()
         {
-            Rectangle a = new Rectangle(Player.xPos, Player.yPos, Player.width, Player.height);
-            Rectangle b = new Rectangle();
-            Rectangle c = new Rectangle();
+            Rectangle recRocket = new Rectangle(Player.xPos, Player.yPos, Player.width, Player.height);
+            Rectangle recAsteroid = new Rectangle();
+            Rectangle recAstronaut = new Rectangle();
 
             if (asteroids.Count != 0)
             {
-                b = new Rectangle(asteroids[0].XPos, asteroids[0].YPos, asteroids[0].Width, asteroids[0].Height);
+                recAsteroid = new Rectangle(asteroids[0].XPos, asteroids[0].YPos, asteroids[0].Width, asteroids[0].Height);
             }
             if (astronauts.Count != 0)
             {
-                c = new Rectangle(astronauts[0].XPos, astronauts[0].YPos, astronauts[0].Width, astronauts[0].Height);
+                recAstronaut = new Rectangle(astronauts[0].XPos, astronauts[0].YPos, astronauts[0].Width, astronauts[0].Height);
             }
 
             // Asteroids are tested first, so if both touch the rocket in the same tick, the
             // asteroid wins and the astronaut stays for the next tick. An empty list leaves an
             // empty rectangle at the origin.
-            if (a.IntersectsWith(b)) return -1;
-            else if (a.IntersectsWith(c)) return 1;
+            if (recRocket.IntersectsWith(recAsteroid)) return -1;
+            else if (recRocket.IntersectsWith(recAstronaut)) return 1;
             else return 0;
         }
 
